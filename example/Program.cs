@@ -1,4 +1,4 @@
-// The start: plays the engine's part with the stand-in in stubs/ and prints what the scripts did.
+// The start: plays the engine's part and prints what the scripts did.
 using System;
 using UnityEngine;
 
@@ -41,7 +41,7 @@ foreach (var a in new[] { 30, 60, 90, 120, -1, -1, -1 }) {
 	Input.touches = a < 0 ? new Touch[0] : new[] { new Touch { position = at } };
 	wheel.repeating();
 	cab.Update();
-	Console.WriteLine($"2. {(a < 0 ? "lifted" : "touch at " + a)}: turn {wheel.normalizedTurn:0.###}, input {drive.steeringInput:0.###}, wheel z {wheel.transform.eulerAngles.z:0.#}, cab {V(cab.transform.eulerAngles)}");
+	Console.WriteLine($"2. {(a < 0 ? "lifted" : "at " + a)}: turn {wheel.normalizedTurn:0.###}, input {drive.steeringInput:0.###}, wheel z {wheel.transform.eulerAngles.z:0.#}, cab {V(cab.transform.eulerAngles)}");
 }
 Time.deltaTime = 0.02f;
 foreach (var w in new[] { spin.CorrespondingCollider, board.CorrespondingCollider }) { w.rpm = 60; w.steerAngle = 20; }

@@ -79,7 +79,7 @@ public class Transform : Component {
 	public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value.x, value.y, value.z); }
 }
 public class MonoBehaviour : Component {
-	// The method bound by InvokeRepeating, for the host to call at each repeat.
+	// Bound by InvokeRepeating; the host calls it at each repeat.
 	public Action repeating;
 	public void InvokeRepeating(string methodName, float time, float repeatRate) {
 		repeating = (Action)Delegate.CreateDelegate(typeof(Action), this, methodName);
@@ -107,9 +107,9 @@ public static class Physics {
 		foreach (var c in colliders) {
 			if (!c.gameObject.activeSelf) continue;
 			var o = c.transform.position - ray.origin;
-			float along = o.x * d.x + o.y * d.y + o.z * d.z, off = Vector3.Distance(o, d * along);
-			if (off > c.radius) continue;
-			float t = along - MathF.Sqrt(c.radius * c.radius - off * off);
+			float along = o.x * d.x + o.y * d.y + o.z * d.z, off = Vector3.Distance(o, d * along), r = c.radius;
+			if (off > r) continue;
+			float t = along - MathF.Sqrt(r * r - off * off);
 			if (t < 0 || t >= nearest) continue;
 			nearest = t;
 			hit = new RaycastHit { point = ray.origin + d * t, collider = c };

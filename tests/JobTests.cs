@@ -37,7 +37,7 @@ public class JobTests {
 		Assert.Equal(243f / 360, wheel.normalizedTurn, 4);
 		Assert.False(wheel.checkTouch(new Vector2(0.5f, 0)));
 		for (int i = 0; i < 60; i++) Tick();
-		Assert.Equal(0, wheel.vehicleScript.steeringInput);
+		Assert.Equal(0, wheel.normalizedTurn);
 	}
 
 	[Fact]
@@ -62,6 +62,9 @@ public class JobTests {
 		park.OnTriggerEnter(trigger);
 		Assert.False(park.controllerGui.done); // four inside, not loaded
 		park.loadCheck.loadingFinished = true;
+		park.OnTriggerEnter(trigger);
+		Assert.False(park.controllerGui.done); // five inside
+		park.OnTriggerExit(trigger);
 		park.OnTriggerExit(trigger);
 		park.OnTriggerEnter(trigger);
 		Assert.True(park.controllerGui.done);
