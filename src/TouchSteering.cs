@@ -13,12 +13,10 @@ float  SPRING  =  0.9f ;
 Transform  myTransform ;
 float  ONE_UPON_MAX_ROTATION ;
 public  TouchSteering (){
-		// Computed once at construction, so a MAX_ROTATION changed later in the inspector is not
-		// used.
-		ONE_UPON_MAX_ROTATION  =  1.0f  /  MAX_ROTATION ;
 	}
 public virtual   void  Start (){
 		myTransform = transform;
+		ONE_UPON_MAX_ROTATION  =  1.0f  /  MAX_ROTATION ;
 		// Polls input about 30 times a second instead of every frame.
 		InvokeRepeating("RotateWheelIfTouched" , 0.1f  ,  1.0f / 30.0f);
 }

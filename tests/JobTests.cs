@@ -38,6 +38,10 @@ public class JobTests {
 		Assert.False(wheel.checkTouch(new Vector2(0.5f, 0)));
 		for (int i = 0; i < 60; i++) Tick();
 		Assert.Equal(0, wheel.normalizedTurn);
+		wheel.MAX_ROTATION = 90; // set in the inspector
+		wheel.Start();
+		for (int a = 15; a <= 135; a += 30) TouchAt(a);
+		Assert.Equal(1, wheel.normalizedTurn);
 	}
 
 	[Fact]
