@@ -12,8 +12,6 @@ public int  MAX_ROTATION  =  360 ;
 float  SPRING  =  0.9f ;
 Transform  myTransform ;
 float  ONE_UPON_MAX_ROTATION ;
-public  TouchSteering (){
-	}
 public virtual   void  Start (){
 		myTransform = transform;
 		ONE_UPON_MAX_ROTATION  =  1.0f  /  MAX_ROTATION ;
@@ -21,12 +19,9 @@ public virtual   void  Start (){
 		InvokeRepeating("RotateWheelIfTouched" , 0.1f  ,  1.0f / 30.0f);
 }
 public virtual  void  RotateWheelIfTouched (){
-		RaycastHit hit=new RaycastHit (); 
-		Touch touch = new Touch (); 
 		var info = isGameObjectTouched (name);
 		if (info.isTouched) {
-				hit=info.hitInfo;
-				touch=info.touchInfo;
+				var hit = info.hitInfo;
 					// Touches within 0.02 units of the wheel centre are skipped, where the angle
 					// is unstable.
 					if (Vector3.Distance(hit.point, myTransform.position) > 0.02f) {
@@ -74,9 +69,8 @@ public virtual  void  RotateWheelIfTouched (){
 /// </summary>
 public virtual  TouchInfos isGameObjectTouched (string  objName ){
 		foreach (Touch touch in Input.touches) {
-				var point = touch.position;
-				var ray = camToUse.ScreenPointToRay (point);
-				var hit = new RaycastHit ();
+				var ray = camToUse.ScreenPointToRay (touch.position);
+				RaycastHit hit;
 				if (Physics.Raycast (ray, out hit)) {
 					if (hit.collider.gameObject.name == objName) {
 						return new TouchInfos (true, hit, touch);
@@ -89,7 +83,7 @@ public virtual  TouchInfos isGameObjectTouched (string  objName ){
 public virtual  bool  checkTouch (Vector2  position ){
 		foreach (Touch touch in Input.touches) {
 					var ray = camToUse.ScreenPointToRay (position);
-					var hit = new RaycastHit ();
+					RaycastHit hit;
 				if (Physics.Raycast (ray, out hit)) {
 						return true;
 				}
