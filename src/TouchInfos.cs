@@ -2,13 +2,13 @@ using System;
 using UnityEngine;
 [Serializable]
 public class TouchInfos {
-public  TouchInfos ( bool  b  ,   RaycastHit  h  ,  Touch  t  ){
-		isTouched = b;
-		hitInfo = h;
-		touchInfo = t;
+public  TouchInfos ( bool  touched  ,   RaycastHit  hit  ,  Touch  touch  ){
+		isTouched = touched;
+		hitInfo = hit;
+		touchInfo = touch;
 	}
-public  TouchInfos ( bool  b  ){
-		isTouched = b;
+public  TouchInfos ( bool  touched  ){
+		isTouched = touched;
 	}
 public bool  isTouched ;
 public RaycastHit  hitInfo ;
